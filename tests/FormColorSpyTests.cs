@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using ColorSpy;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -71,10 +71,13 @@ namespace WindowsHooks
 
             for (int code = 8; code < 256; code++)
             {
-                Keys key = ToKeys(code);
-                if (IsDown(lastKeys, code) && !IsDown(keys, code) && key != Keys.None && this.KeyUp != null)
+                if (IsDown(lastKeys, code) && !IsDown(keys, code) && this.KeyUp != null)
                 {
-                    this.KeyUp(this, new KeyEventArgs(key | modifiers));
+                    Keys key = ToKeys(code);
+                    if (key != Keys.None)
+                    {
+                        this.KeyUp(this, new KeyEventArgs(key | modifiers));
+                    }
                 }
             }
         }
