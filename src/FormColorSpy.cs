@@ -103,15 +103,20 @@ namespace ColorSpy
             }
 
             this._bmpZoomed = GetDestopImage(x, y, this._bmp.Size);
-            this.pictureBoxMonitors.CreateGraphics().DrawImage(this._bmpZoomed, this._rectangle);
+            using (Graphics graphics = this.pictureBoxMonitors.CreateGraphics())
+            {
+                graphics.DrawImage(this._bmpZoomed, this._rectangle);
+            }
             this.pictureBoxMonitors.BackgroundImage = (Image)this._bmpZoomed;
             this.ShowColor(this._bmpZoomed.GetPixel(this._xCenter, this._yCenter));
         }
 
         private Bitmap GetDestopImage(int x, int y, Size size)
         {
-            Graphics graphics = Graphics.FromImage(this._bmp);
-            graphics.CopyFromScreen(x, y, 0, 0, size);
+            using (Graphics graphics = Graphics.FromImage(this._bmp))
+            {
+                graphics.CopyFromScreen(x, y, 0, 0, size);
+            }
             return this._bmp;
         }
 

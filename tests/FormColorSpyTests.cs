@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -58,6 +59,15 @@ namespace ColorSpy.Tests
             SetScreen("#123456");
             Pump();
             Assert.Equal("#123456", color.Text);
+
+            // A tick's drawing surfaces are released with it: each one left open holds an X picture.
+            int pictures = XPictures();
+            for (int i = 0; i < 100; i++)
+            {
+                typeof(FormColorSpy).GetMethod("timerCapture_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this._form, new object[] { null, EventArgs.Empty });
+            }
+            Pump();
+            Assert.True(XPictures() < pictures + 50);
         }
 
         [Fact]
@@ -154,6 +164,22 @@ namespace ColorSpy.Tests
         static void SetScreen(string colour)
         {
             Process.Start("xsetroot", "-solid " + colour).WaitForExit();
+        }
+
+        /// <summary>
+        /// The X Render pictures that the display's clients hold, as xrestop counts them.
+        /// </summary>
+        static int XPictures()
+        {
+            Process xrestop = Process.Start(new ProcessStartInfo("xrestop", "-b -m 1") { RedirectStandardOutput = true, UseShellExecute = false });
+            string output = xrestop.StandardOutput.ReadToEnd();
+            xrestop.WaitForExit();
+            int pictures = 0;
+            foreach (Match match in Regex.Matches(output, @"pictures\s*:\s*(\d+)"))
+            {
+                pictures += int.Parse(match.Groups[1].Value);
+            }
+            return pictures;
         }
 
         /// <summary>
