@@ -62,9 +62,10 @@ namespace ColorSpy.Tests
 
             // A tick's drawing surfaces are released with it: each one left open holds an X picture.
             int pictures = XPictures();
+            MethodInfo tick = typeof(FormColorSpy).GetMethod("timerCapture_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
             for (int i = 0; i < 100; i++)
             {
-                typeof(FormColorSpy).GetMethod("timerCapture_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this._form, new object[] { null, EventArgs.Empty });
+                tick.Invoke(this._form, new object[] { null, EventArgs.Empty });
             }
             Pump();
             Assert.True(XPictures() < pictures + 50);
