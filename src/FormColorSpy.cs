@@ -102,7 +102,7 @@ namespace ColorSpy
                 return;
             }
 
-            this._bmpZoomed = GetDestopImage(x, y, this._bmp.Size);
+            this._bmpZoomed = GetDesktopImage(x, y, this._bmp.Size);
             using (Graphics graphics = this.pictureBoxMonitors.CreateGraphics())
             {
                 graphics.DrawImage(this._bmpZoomed, this._rectangle);
@@ -111,7 +111,7 @@ namespace ColorSpy
             this.ShowColor(this._bmpZoomed.GetPixel(this._xCenter, this._yCenter));
         }
 
-        private Bitmap GetDestopImage(int x, int y, Size size)
+        private Bitmap GetDesktopImage(int x, int y, Size size)
         {
             using (Graphics graphics = Graphics.FromImage(this._bmp))
             {
