@@ -89,13 +89,10 @@ namespace ColorSpy
 
         private void timerCapture_Tick(object sender, EventArgs e)
         {
-            int x = 0;
-            int y = 0;
-
             // Offsetting by the centre puts the pointer at pixel (_xCenter, _yCenter) of the
             // captured bitmap, which is the pixel read below.
-            x = (Control.MousePosition.X - this._xCenter);
-            y = (Control.MousePosition.Y - this._yCenter);
+            int x = Control.MousePosition.X - this._xCenter;
+            int y = Control.MousePosition.Y - this._yCenter;
 
             if (x == this._lastX && y == this._lastY)
             {
@@ -107,7 +104,7 @@ namespace ColorSpy
             {
                 graphics.DrawImage(this._bmpZoomed, this._rectangle);
             }
-            this.pictureBoxMonitors.BackgroundImage = (Image)this._bmpZoomed;
+            this.pictureBoxMonitors.BackgroundImage = this._bmpZoomed;
             this.ShowColor(this._bmpZoomed.GetPixel(this._xCenter, this._yCenter));
         }
 
