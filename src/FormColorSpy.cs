@@ -124,7 +124,7 @@ namespace ColorSpy
             // 82x62 with centre (41, 31); the view stretches it back to fill the box.
             this._xCenter = 123/this.trackBarZoom.Value;
             this._yCenter = 93/this.trackBarZoom.Value;
-            this._bmp = new Bitmap(246/this.trackBarZoom.Value, 186/this.trackBarZoom.Value);
+            this._bmp = new Bitmap(this._rectangle.Width/this.trackBarZoom.Value, this._rectangle.Height/this.trackBarZoom.Value);
         }
 
         private void ShowColor(Color color)
